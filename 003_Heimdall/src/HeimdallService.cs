@@ -5,7 +5,7 @@ using BusinessObjects;
 using DataAccess;
 using System.ServiceModel;
 using Heimdall.Messages;
-using Heimdall.Model;
+using Model;
 
 namespace Heimdall
 {
@@ -50,8 +50,8 @@ namespace Heimdall
             try
             {
                 var roleBo = new RolesBo ();
-                Mapper.CreateMap<Roles, RolesBo>();
-                roleBo = Mapper.Map<Roles, RolesBo>( request.Role);
+                var mapper = new MapperConfiguration(cfg => cfg.CreateMap<Roles, RolesBo>()).CreateMapper();
+                roleBo = mapper.Map<Roles, RolesBo>( request.Role);
 
                 if (request.Action != "Delete")
                 {

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 using Heimdall.Criteria;
-using Heimdall.Model;
+using Model;
 
 
 namespace Heimdall.Messages

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Heimdall.Model;
+using Model;
 
 
 namespace Heimdall.Messages

@@ -1,0 +1,4 @@
+CREATE TABLE Roles (
+    RolesId INTEGER PRIMARY KEY,
+    Name TEXT
+);
