@@ -88,6 +88,7 @@ namespace Tests
             var role = Create("Admin");
             Assert.Null(Set("Delete", null, role.RolesId).Message);
             Assert.Null(Get("Role", role.RolesId).Role);
+            Assert.Null(Set("Delete", null, role.RolesId).Message);
         }
 
         [Fact]
@@ -95,7 +96,6 @@ namespace Tests
         {
             Assert.NotNull(Set("Create", new Roles { Name = "" }).Message);
             Assert.Empty(Get("Roles").Roles);
-            Assert.NotNull(Set("Delete", null, 42).Message);
         }
     }
 }

@@ -43,7 +43,8 @@ namespace DataAccess {
         public void DeleteRoles(int rolesId) {
             using (var ctx = DataObjectFactory.CreateContext()) {
                 var role = ctx.Roles.Where(r => r.RolesId == rolesId).SingleOrDefault();
-                ctx.Roles.Remove(role);
+                if (role != null)
+                    ctx.Roles.Remove(role);
                 ctx.SaveChanges();
             }
         }

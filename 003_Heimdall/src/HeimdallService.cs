@@ -25,12 +25,12 @@ namespace Heimdall
         {
             var response = new RoleResponse();
 
-            if (request.LoadOptions.Contains("Roles"))
+            if (request.LoadOptions != null && request.LoadOptions.Contains("Roles"))
             {
                 response.Roles = _roleDao.GetRoles();
             }
 
-            if (request.LoadOptions.Contains("Role"))
+            if (request.LoadOptions != null && request.LoadOptions.Contains("Role"))
             {
                 response.Role = _roleDao.GetRolesById(request.Criteria.RolesId);
             }
