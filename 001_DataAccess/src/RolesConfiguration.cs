@@ -8,7 +8,6 @@ namespace DataAccess {
             ToTable("Roles");
             HasKey(r => r.RolesId);
             Property(r => r.RolesId).HasDatabaseGeneratedOption(DatabaseGeneratedOption.Identity);
-            Property(r => r.Name);
         }
     }
 }
