@@ -49,9 +49,8 @@ namespace Heimdall
 
             try
             {
-                var roleBo = new RolesBo ();
                 var mapper = new MapperConfiguration(cfg => cfg.CreateMap<Roles, RolesBo>()).CreateMapper();
-                roleBo = mapper.Map<Roles, RolesBo>( request.Role);
+                var roleBo = mapper.Map<Roles, RolesBo>(request.Role);
 
                 if (request.Action != "Delete")
                 {
